@@ -5,6 +5,7 @@ using UnityEngine;
 /// renaming a button in the scene silently drops its action.
 /// </summary>
 public class click_nextMain1 : MonoBehaviour {
+	public static int checkSTT;
 
 
 	void Start () {

@@ -27,6 +27,6 @@ public GameObject hien;
 								childMain.gameObject.SetActive (false);
 						}
 				}
-		click_nextMain.checkSTT = max;
+		click_nextMain1.checkSTT = max;
 		}
 }

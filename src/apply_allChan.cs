@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class apply_allChan : MonoBehaviour {
+	public static bool xxx;
+
+	// Copies the current nail's design to the feet, then raises xxx for gmCheck.
+	void OnMouseDown(){
+		GameObject temp1 = GameObject.Find("total");
+		temp1.GetComponent<controll>().apply_allfeet();
+		xxx = true;
+	}
+}
