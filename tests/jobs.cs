@@ -99,14 +99,14 @@ public class jobs {
 
 	[Fact]
 	public void apply_all_copies_the_design_to_all_ten_nails () {
-		run ("mong2", "h2", "m1", "total apply_all");
-		Assert.All (Enumerable.Range (1, 10), i => Assert.True (on (nail (i) + "h2") && on (nail (i) + "h2/maumong/m1")));
+		run ("mong2", "h2", "m1", "v2", "d1", "total apply_all");
+		Assert.All (Enumerable.Range (1, 10), i => Assert.True (on (nail (i) + "h2") && on (nail (i) + "h2/maumong/m1") && on (nail (i) + "h2/hoavan/v2") && on (nail (i) + "hatdinh/d1")));
 	}
 
 	[Fact]
 	public void apply_allChan_copies_and_redraws_the_first_half_then_shows_next () {
-		string output = run ("mong2", "h2", "apply_allChan");
-		Assert.All (controll.hinh_dang, h => Assert.Equal ("h2", h));
+		string output = run ("mong2", "h2", "m1", "v2", "d1", "apply_allChan");
+		Assert.All (Enumerable.Range (0, 10), i => Assert.Equal ("h2 m1 v2 d1", string.Join (" ", controll.hinh_dang [i], controll.mau_sac [i], controll.hoa_van [i], controll.hat_dinh [i])));
 		Assert.All (Enumerable.Range (1, 10), i => Assert.Equal (i <= 5, on (nail (i) + "h2")));
 		Assert.Contains ("bg_main/bg2/btn_nextc shown", output);
 		Assert.False (apply_allChan.xxx);
@@ -126,15 +126,18 @@ public class jobs {
 	}
 
 	[Theory]
-	[InlineData ("btn_play", "main2", "nhacnen", "")]
-	[InlineData ("tay", "ngontay", "nhac", "")]
-	[InlineData ("chan", "ngonchan", "nhac", "")]
-	[InlineData ("click_linhtinhchan mong1 btn_nextc", null, null, "bg_main/bg1 hidden|bg_main/bg2/btn_nextc hidden|box_ngonchan/mong1 hidden|box_ngonchan/mong10 hidden|bg_main/bg2/bg_3 shown|bg_main/tab_main shown|bg_main/bg2 scaled to (0.85, 0.85, 1)")]
-	[InlineData ("click_linhtinhchan btn_nextc btn_nextshowD", "chan", "bg_main", "btn_nextshowD hidden|bg_main/tab_main hidden|bg_3/box_vongchan hidden|bg_3/box_depchan hidden|bg_main/bg2 scaled to (0.37, 0.37, 1)|bg_main/bg2 turned to (0, 0, 180)|bg_main/bg2 moved to (6.1, -13.34, 0)")]
-	[InlineData ("click_linhtinhchan mong1 next_tay", "tay", "bg_main nhacnen", "bg_main/bg2/btn_nextc hidden|bg_main/bg1 hidden|bg_main/bg2/char_main hidden|xxxxx/box_ngonchan/ngon1 hidden")]
-	[InlineData ("btn_showT", "tayshow", "main_showtay", "main_showtay/tab_chan_0 hidden|main_showtay/box_tay hidden|main_showtay moved to (-0.63, -6.4, 0)|nhacnen destroyed")]
-	[InlineData ("mong1 h1 m1 v1 d1 btn_replay", "main2", "nhacnen", "bg_main destroyed|nhac destroyed")]
-	public void each_next_button_does_its_branch (string lines, string level, string kept, string changes) {
+	// carried: what earlier scenes' buttons had kept (btn_play nhacnen, tay and chan nhac,
+	// btn_nextshowD and next_tay bg_main), so that what the button destroys is seen.
+	[InlineData ("btn_play", "", "main2", "nhacnen", "")]
+	[InlineData ("tay", "nhacnen", "ngontay", "nhac", "")]
+	[InlineData ("chan", "nhacnen", "ngonchan", "nhac", "")]
+	[InlineData ("click_linhtinhchan mong1 btn_nextc", "", null, null, "bg_main/bg1 hidden|bg_main/bg2/btn_nextc hidden|box_ngonchan/mong1 hidden|box_ngonchan/mong10 hidden|bg_main/bg2/bg_3 shown|bg_main/tab_main shown|bg_main/bg2 scaled to (0.85, 0.85, 1)")]
+	[InlineData ("click_linhtinhchan btn_nextc btn_nextshowD", "", "chan", "bg_main", "btn_nextshowD hidden|bg_main/tab_main hidden|bg_3/box_vongchan hidden|bg_3/box_depchan hidden|bg_main/bg2 scaled to (0.37, 0.37, 1)|bg_main/bg2 turned to (0, 0, 180)|bg_main/bg2 moved to (6.1, -13.34, 0)")]
+	[InlineData ("click_linhtinhchan mong1 next_tay", "", "tay", "bg_main nhacnen", "bg_main/bg2/btn_nextc hidden|bg_main/bg1 hidden|bg_main/bg2/char_main hidden|xxxxx/box_ngonchan/ngon1 hidden")]
+	[InlineData ("btn_showT", "bg_main nhacnen", "tayshow", "bg_main main_showtay", "main_showtay/tab_chan_0 hidden|main_showtay/box_tay hidden|main_showtay moved to (-0.63, -6.4, 0)|xxxxx moved to (1.12, -3.14, 0)|nhacnen destroyed")]
+	[InlineData ("mong1 h1 m1 v1 d1 btn_replay", "bg_main nhac", "main2", "nhacnen", "bg_main destroyed|nhac destroyed")]
+	public void each_next_button_does_its_branch (string lines, string carried, string level, string kept, string changes) {
+		foreach (string name in carried.Split (' ', StringSplitOptions.RemoveEmptyEntries)) UnityEngine.Object.DontDestroyOnLoad (GameObject.Find (name));
 		string output = run (lines.Split (' '));
 		Assert.All (changes.Split ('|', StringSplitOptions.RemoveEmptyEntries), line => Assert.Contains (line + "\n", output));
 		Assert.Equal (level, Application.loadedLevelName);
@@ -144,10 +147,11 @@ public class jobs {
 
 	[Fact]
 	public void replay_waits_then_clears_and_loads_main2 () {
+		// Kept, as the scenes before tayshow keep them.
+		foreach (string name in new [] { "bg_main", "nhac", "main_showtay" }) UnityEngine.Object.DontDestroyOnLoad (GameObject.Find (name));
 		Stopwatch watch = Stopwatch.StartNew ();
-		string output = run ("mong1", "h1", "m1", "v1", "d1", "main_showtay/btn_replay");
+		run ("mong1", "h1", "m1", "v1", "d1", "main_showtay/btn_replay");
 		Assert.True (watch.ElapsedMilliseconds >= 200);
-		Assert.Contains ("main_showtay destroyed", output);
 		Assert.Equal ("main2", Application.loadedLevelName);
 		Assert.Equal (new [] { "nhacnen" }, Resources.FindObjectsOfTypeAll<GameObject> ().Where (g => g.transform.parent == null).Select (g => g.name));
 		Assert.All (controll.hinh_dang.Concat (controll.mau_sac).Concat (controll.hoa_van).Concat (controll.hat_dinh), Assert.Null);
