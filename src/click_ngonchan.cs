@@ -31,7 +31,7 @@ public class click_ngonchan : MonoBehaviour {
 						souclick1.audio.Play ();
 						GameObject box_ngonchan1 = GameObject.Find ("box_ngonchan");
 						foreach (Transform childMain in box_ngonchan1.transform ) {
-								if( childMain.name == box_ngonchan1.name){
+								if( childMain.name == this.name){
 									childMain.collider2D.enabled = true;
 								}else{
 									childMain.collider2D.enabled = false;

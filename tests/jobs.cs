@@ -47,7 +47,7 @@ public class jobs {
 		string output = run ("mong3");
 		Assert.Equal (2, controll.num_ngon);
 		Assert.True (GameObject.Find ("souclick").transform.audio.isPlaying);
-		Assert.All (Enumerable.Range (1, 10), i => Assert.False (GameObject.Find ("mong" + i).transform.collider2D.enabled));
+		Assert.All (Enumerable.Range (1, 10), i => Assert.Equal (i == 3, GameObject.Find ("mong" + i).transform.collider2D.enabled));
 		Assert.Contains ("bg_main/bg1 shown", output);
 		Assert.Contains ("bg_main/bg2 hidden", output);
 		Assert.True (on ("ngonchan_main/h2") && on (nail (3) + "h2"));
