@@ -28,8 +28,8 @@ public class click_nextMain1 : MonoBehaviour {
 
 				Debug.Log ("next de");		 
 				// Hides every child of box_ngonchan but keeps box_ngonchan itself active.
-				Transform bg1 = GameObject.Find ("bg2").transform.FindChild ("char_main").transform.FindChild ("box_ngonchan").transform;
-				foreach (Transform childMain in bg1.transform ) {
+				Transform box_ngonchan = GameObject.Find ("bg2").transform.FindChild ("char_main").transform.FindChild ("box_ngonchan").transform;
+				foreach (Transform childMain in box_ngonchan.transform ) {
 						childMain.gameObject.SetActive (false);
 				}
 				Transform bgMain1 = GameObject.Find ("bg_main").transform.FindChild ("bg1").transform;
@@ -39,9 +39,9 @@ public class click_nextMain1 : MonoBehaviour {
 				bg3.gameObject.SetActive (true);
 				Transform tabMain = GameObject.Find ("bg_main").transform.FindChild ("tab_main").transform;
 				tabMain.gameObject.SetActive (true);
-				Transform Temp1 = GameObject.Find ("bg2").transform;
+				Transform bg2 = GameObject.Find ("bg2").transform;
 				// bg2 shrinks to 0.85 while bg_3 and tab_main are shown.
-				Temp1.transform.localScale = new Vector3 (0.85f, 0.85f, 1f);
+				bg2.transform.localScale = new Vector3 (0.85f, 0.85f, 1f);
 		}
 	
 		if(this.name =="btn_nextshowD"){
@@ -61,13 +61,13 @@ public class click_nextMain1 : MonoBehaviour {
 						// visible in that scene.
 						DontDestroyOnLoad (bgMain.gameObject);
 
-						Transform Temp1 = GameObject.Find ("bg2").transform;
+						Transform bg2 = GameObject.Find ("bg2").transform;
 
-						Temp1.transform.localScale = new Vector3 (0.37f, 0.37f, 1f);
+						bg2.transform.localScale = new Vector3 (0.37f, 0.37f, 1f);
 						// With a time of 0, iTween applies the 180 degree turn at once rather than
 						// animating it.
-						iTween.RotateTo (Temp1.gameObject, new Vector3 (0f, 0f, 180f), 0f);
-		Temp1.transform.localPosition = new Vector3 (6.1f, -13.34f, 0f);
+						iTween.RotateTo (bg2.gameObject, new Vector3 (0f, 0f, 180f), 0f);
+		bg2.transform.localPosition = new Vector3 (6.1f, -13.34f, 0f);
 		// The transform changes come before the load, so they are already in place when "chan"
 		// starts.
 		Application.LoadLevel("chan");
@@ -78,15 +78,15 @@ public class click_nextMain1 : MonoBehaviour {
 						// The background music object survives the load of "tay".
 						DontDestroyOnLoad (nhacnen.gameObject);
 						Debug.Log ("next de tay");
-						Transform bg22 = GameObject.Find ("bg2").transform.FindChild ("btn_nextc").transform;
-						bg22.gameObject.SetActive (false);
+						Transform btn_nextc = GameObject.Find ("bg2").transform.FindChild ("btn_nextc").transform;
+						btn_nextc.gameObject.SetActive (false);
 						Transform bgMain1 = GameObject.Find ("bg_main").transform.FindChild ("bg1").transform;
 						bgMain1.gameObject.SetActive (false);
-						Transform bg2 = GameObject.Find ("bg2").transform.FindChild ("char_main").transform;
-						bg2.gameObject.SetActive (false);
+						Transform char_main = GameObject.Find ("bg2").transform.FindChild ("char_main").transform;
+						char_main.gameObject.SetActive (false);
 						
-				Transform bg1 = GameObject.Find ("bg2").transform.FindChild ("xxxxx").transform.FindChild ("box_ngonchan").transform;
-				foreach (Transform childMain in bg1.transform ) {
+				Transform box_ngonchan = GameObject.Find ("bg2").transform.FindChild ("xxxxx").transform.FindChild ("box_ngonchan").transform;
+				foreach (Transform childMain in box_ngonchan.transform ) {
 						childMain.gameObject.SetActive (false);
 				}
 					Transform bgMain = GameObject.Find ("bg_main").transform;
@@ -94,20 +94,20 @@ public class click_nextMain1 : MonoBehaviour {
 
 					// Resets scale and position before the load, undoing any placement from an
 					// earlier visit.
-					Transform Temp1 = GameObject.Find ("xxxxx").transform;				
-					Temp1.transform.localScale = new Vector3 (1f,1f,1f);
-					Temp1.transform.localPosition = new Vector3 (0,0,0);
+					Transform xxxxx = GameObject.Find ("xxxxx").transform;				
+					xxxxx.transform.localScale = new Vector3 (1f,1f,1f);
+					xxxxx.transform.localPosition = new Vector3 (0,0,0);
 					Application.LoadLevel("tay");
 		}
 
 		if(this.name =="btn_showT"){
-						Transform Temp22 = GameObject.Find ("bg2").transform.FindChild ("char_main").transform;
+						Transform char_main = GameObject.Find ("bg2").transform.FindChild ("char_main").transform;
 
-		Temp22.gameObject.SetActive (true);
+		char_main.gameObject.SetActive (true);
 
-		Transform Temp1 = GameObject.Find ("xxxxx").transform;
-						Temp1.transform.localScale = new Vector3 (1f, 1f, 1f);
-						Temp1.transform.localPosition = new Vector3 (1.12f, -3.14f, 0f);
+		Transform xxxxx = GameObject.Find ("xxxxx").transform;
+						xxxxx.transform.localScale = new Vector3 (1f, 1f, 1f);
+						xxxxx.transform.localPosition = new Vector3 (1.12f, -3.14f, 0f);
 						
 						Transform tab = GameObject.Find ("main_showtay").transform.FindChild ("tab_chan_0").transform;
 						tab.gameObject.SetActive (false);
@@ -155,8 +155,8 @@ public class click_nextMain1 : MonoBehaviour {
 				Transform nhacnen = GameObject.Find ("nhacnen").transform;
 				DontDestroyOnLoad (nhacnen.gameObject);
 						
-				Transform bg1 = GameObject.Find ("bg_main").transform;
-				Destroy (bg1.gameObject);
+				Transform bgMain = GameObject.Find ("bg_main").transform;
+				Destroy (bgMain.gameObject);
 
 				// The controll arrays are static and survive scene loads, so a replay must clear
 				// all ten nails by hand. The bound 10 matches their length.

@@ -27,13 +27,13 @@ public class click_thaymain : MonoBehaviour {
 				hien.SetActive (true);
 		Transform box = GameObject.Find ("phukien").transform;
 		foreach (Transform childMain in box.transform) {
-			foreach (Transform old_nail in box.transform ) {
+			foreach (Transform childBox in box.transform ) {
 				// Only the phukien child named by dem stays active.
-				if( old_nail.name == dem.ToString() ){
-					old_nail.gameObject.SetActive (true);
+				if( childBox.name == dem.ToString() ){
+					childBox.gameObject.SetActive (true);
 
 						}else{
-				old_nail.gameObject.SetActive (false);
+				childBox.gameObject.SetActive (false);
 					}
 				}
 		}

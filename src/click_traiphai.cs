@@ -34,16 +34,16 @@ public class click_traiphai : MonoBehaviour {
 
 		// Exactly one of vongchan's children "1" and "2" is active afterwards.
 		if(t==1){
-		Transform toothTemp = GameObject.Find ("khung_icon").transform.FindChild ("vongchan").transform.FindChild ("1").transform;
-		toothTemp.gameObject.SetActive (true);
-		Transform toothTemp2 = GameObject.Find ("khung_icon").transform.FindChild ("vongchan").transform.FindChild ("2").transform;
-		toothTemp2.gameObject.SetActive (false);
+		Transform vong1 = GameObject.Find ("khung_icon").transform.FindChild ("vongchan").transform.FindChild ("1").transform;
+		vong1.gameObject.SetActive (true);
+		Transform vong2 = GameObject.Find ("khung_icon").transform.FindChild ("vongchan").transform.FindChild ("2").transform;
+		vong2.gameObject.SetActive (false);
 		}
 		if(t==2){
-		Transform toothTemp = GameObject.Find ("khung_icon").transform.FindChild ("vongchan").transform.FindChild ("1").transform;
-		toothTemp.gameObject.SetActive (false);
-		Transform toothTemp2 = GameObject.Find ("khung_icon").transform.FindChild ("vongchan").transform.FindChild ("2").transform;
-		toothTemp2.gameObject.SetActive (true);
+		Transform vong1 = GameObject.Find ("khung_icon").transform.FindChild ("vongchan").transform.FindChild ("1").transform;
+		vong1.gameObject.SetActive (false);
+		Transform vong2 = GameObject.Find ("khung_icon").transform.FindChild ("vongchan").transform.FindChild ("2").transform;
+		vong2.gameObject.SetActive (true);
 		}
 	}
 }

@@ -20,8 +20,8 @@ public class replay : MonoBehaviour {
 		yield return new WaitForSeconds(0.2f);
 		if(this.name =="btn_replay"){
 			xet= true;
-				Transform butt1 = GameObject.Find ("nhac").transform;
-				Destroy (butt1.gameObject);
+				Transform nhac = GameObject.Find ("nhac").transform;
+				Destroy (nhac.gameObject);
 				Transform nhacnen1 = GameObject.Find ("nhacnen").transform;
 				DontDestroyOnLoad (nhacnen1.gameObject);
 				Transform bg_main = GameObject.Find ("bg_main").transform;
