@@ -5,8 +5,7 @@ public class apply_allChan : MonoBehaviour {
 
 	// Copies the current nail's design to the feet, then raises xxx for gmCheck.
 	void OnMouseDown(){
-		GameObject temp1 = GameObject.Find("total");
-		temp1.GetComponent<controll>().apply_allfeet();
+		GameObject.Find("total").GetComponent<controll>().apply_allfeet();
 		xxx = true;
 	}
 }

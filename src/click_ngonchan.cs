@@ -43,7 +43,6 @@ public class click_ngonchan : MonoBehaviour {
 						bgMain2.gameObject.SetActive (false);
 				}
 		
-		GameObject temp1 = GameObject.Find("total");
-			temp1.GetComponent<controll>().thay_tong();
+		GameObject.Find("total").GetComponent<controll>().thay_tong();
 	}
 }

@@ -45,8 +45,7 @@ public class click_thay : MonoBehaviour {
 							controll.hoa_van[controll.num_ngon]= this.name;
 		 	}					
 		} 
-				GameObject temp1 = GameObject.Find("total");
-				temp1.GetComponent<controll>().thay_tong();
+				GameObject.Find("total").GetComponent<controll>().thay_tong();
 	}
 
 }

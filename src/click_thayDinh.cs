@@ -29,8 +29,7 @@ public class click_thayDinh : MonoBehaviour {
 				Transform check = GameObject.Find ("sao").transform.FindChild ("1").transform;
 				check.gameObject.SetActive (false);
 				check.gameObject.SetActive (true);
-			GameObject temp1 = GameObject.Find("total");
-				temp1.GetComponent<controll>().thay_tong();
+			GameObject.Find("total").GetComponent<controll>().thay_tong();
 				hien.SetActive(true);
 	}
 
