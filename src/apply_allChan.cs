@@ -1,11 +1,11 @@
 using UnityEngine;
 
 public class apply_allChan : MonoBehaviour {
-	public static bool xxx;
+	public static bool hien_nextc;
 
-	// Copies the current nail's design to the feet, then raises xxx for gmCheck.
+	// Copies the current nail's design to the feet, then raises hien_nextc for gmCheck.
 	void OnMouseDown(){
 		GameObject.Find("total").GetComponent<controll>().apply_allfeet();
-		xxx = true;
+		hien_nextc = true;
 	}
 }

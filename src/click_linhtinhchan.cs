@@ -1,10 +1,10 @@
 using UnityEngine;
 
 public class click_linhtinhchan : MonoBehaviour {
-	public static bool xxx;
+	public static bool hien_nextc;
 
-	// Raises xxx for gmCheck.
+	// Raises hien_nextc for gmCheck.
 	void OnMouseDown(){
-		xxx = true;
+		hien_nextc = true;
 	}
 }

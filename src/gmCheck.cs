@@ -11,16 +11,16 @@ public class gmCheck : MonoBehaviour {
 	void Update () {
 				// Flags set elsewhere are consumed here: btn_nextc is shown and the flag reset, so
 				// each set acts once.
-				if (click_linhtinhchan.xxx) {
+				if (click_linhtinhchan.hien_nextc) {
 						Transform nextButton = GameObject.Find ("bg2").transform.FindChild ("btn_nextc").transform;
 						nextButton.gameObject.SetActive (true);
-						click_linhtinhchan.xxx = false;
+						click_linhtinhchan.hien_nextc = false;
 				}
 
-		if (apply_allChan.xxx) {
+		if (apply_allChan.hien_nextc) {
 			Transform nextButton = GameObject.Find ("bg2").transform.FindChild ("btn_nextc").transform;
 			nextButton.gameObject.SetActive (true);
-			apply_allChan.xxx = false;
+			apply_allChan.hien_nextc = false;
 		}
 	}
 }

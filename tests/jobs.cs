@@ -16,7 +16,7 @@ public class jobs {
 		controll.mau_sac = new string[10];
 		controll.hoa_van = new string[10];
 		controll.hat_dinh = new string[10];
-		click_linhtinhchan.xxx = apply_allChan.xxx = false;
+		click_linhtinhchan.hien_nextc = apply_allChan.hien_nextc = false;
 		thaydo.tennhan = null;
 		start.layout ();
 	}
@@ -109,7 +109,7 @@ public class jobs {
 		Assert.All (Enumerable.Range (0, 10), i => Assert.Equal ("h2 m1 v2 d1", string.Join (" ", controll.hinh_dang [i], controll.mau_sac [i], controll.hoa_van [i], controll.hat_dinh [i])));
 		Assert.All (Enumerable.Range (1, 10), i => Assert.Equal (i <= 5, on (nail (i) + "h2")));
 		Assert.Contains ("bg_main/bg2/btn_nextc shown", output);
-		Assert.False (apply_allChan.xxx);
+		Assert.False (apply_allChan.hien_nextc);
 	}
 
 	[Fact]
@@ -121,7 +121,7 @@ public class jobs {
 	[Fact]
 	public void a_raised_flag_shows_next_once_and_is_reset () {
 		Assert.Contains ("bg_main/bg2/btn_nextc shown", run ("click_linhtinhchan"));
-		Assert.False (click_linhtinhchan.xxx);
+		Assert.False (click_linhtinhchan.hien_nextc);
 		Assert.DoesNotContain ("btn_nextc shown", run ("btn_nextc", "abc chondovat 0"));
 	}
 
