@@ -19,6 +19,8 @@ public static class start {
 	public static void layout () {
 		GameObject vongchan = make ("vongchan");
 		GameObject bg_main = make ("bg_main");
+		// bg_main holds two bg2: FindChild ("bg2") gives the empty one, the one that picking a nail
+		// hides; GameObject.Find ("bg2") gives the one made first, which holds the nails.
 		GameObject nails = make ("bg2");
 		make ("bg2", bg_main);
 		nails.transform.parent = bg_main.transform;
